@@ -2327,7 +2327,7 @@ namespace DRATALIO.Helpers
             else { return "ERROR : GetFiltrationOffOnImage()"; }
         }
         //##################################################################
-        public static string Check_PH_State(string mode, bool inverse_boolean)
+        public static string Check_PH_State(string mode, bool inverse_boolean = false)
         {
             bool switch_state = false;
             // This compares localized texts. "off", "24h", "ph-" and "ph+" must be keys the text

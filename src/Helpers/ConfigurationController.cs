@@ -1,7 +1,6 @@
 using Microsoft.Maui.Graphics;
 using System;
 using System.Globalization;
-using DRATALIO.Pages;
 using static DRATALIO.Helpers.ConfigurationController;
 
 /// THIS IS THE CONFIGURATION CONTROLLER

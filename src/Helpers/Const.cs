@@ -64,7 +64,8 @@ namespace DRATALIO.Helpers
         PROG = 2,
         AUTO = 3,
         CHOC = 4,
-        REG = 5
+        REG = 5,
+        MAN = 6
     }
 
 

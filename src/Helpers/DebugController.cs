@@ -1,9 +1,6 @@
 using DRATALIO.Helpers;
 using static System.Net.Mime.MediaTypeNames;
 using static DRATALIO.Helpers.ConfigurationController;
-using static DRATALIO.Helpers.BLECommandController;
-using static DRATALIO.Helpers.DataBaseController;
-using static DRATALIO.Helpers.TaskController;
 using Plugin.BLE.Abstractions.EventArgs;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;

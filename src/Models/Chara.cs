@@ -1,10 +1,6 @@
 using DRATALIO;
-using DRATALIO.Services;
 using DRATALIO.Helpers;
 using DRATALIO.Models;
-using DRATALIO.Resources;
-using DRATALIO.SocketLib;
-using DRATALIO.Pages;
 using Plugin.BLE.Abstractions.Contracts;
 
 namespace DRATALIO.Models
