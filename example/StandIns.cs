@@ -90,6 +90,9 @@ class HostDispatcher : IDispatcher
 /// </summary>
 class HostTimer : IDispatcherTimer
 {
+    // Keeps running timers from being collected while nothing else refers to them.
+    private static readonly HashSet<HostTimer> running = new HashSet<HostTimer>();
+
     private readonly UiLoop loop;
     private Timer timer;
 
@@ -106,12 +109,14 @@ class HostTimer : IDispatcherTimer
     public void Start()
     {
         IsRunning = true;
+        running.Add(this);
         timer = new Timer(_ => loop.Post(_ => OnTick(), null), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
     }
 
     public void Stop()
     {
         IsRunning = false;
+        running.Remove(this);
         timer?.Dispose();
     }
 

@@ -63,7 +63,7 @@ public partial class DashBoard : ContentPage
             Label_Water_Temp.Text = CharacteristicController.Get_Water_Temperature(Preferences.Default.Get("Cel_Or_Far", "Cel"));
             Label_Electrolyse_Mod.Text = CharacteristicController.GetElectrolyseModXC();
             Image_Electrolyse_Off_On.Source = CharacteristicController.GetElectrolyseOffOnImageXC();
-            Label_Electrolyse_Off_On.Text = CharacteristicController.GetElectrolyseOffOn();
+            Label_Electrolyse_Off_On.Text = CharacteristicController.GetElectrolyseOffOnXC();
             Label_PH_Mod.Text = CharacteristicController.Get_PH_Mod();
             Image_PH_Off_On.Source = CharacteristicController.GetPHOffOnImageXC();
             Label_PH_Off_On.Text = CharacteristicController.GetPHOffOn();

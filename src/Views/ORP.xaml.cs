@@ -45,8 +45,8 @@ public partial class ORP : ContentPage
     {
         // The banner and its label are driven by the same probe-error flag so they show and hide
         // together.
-        Stack_Alert_Err_Morp.IsVisible = CharacteristicController.Get_ORP_Error_XC(true);
-        Label_Alert_Err_Morp.IsVisible = CharacteristicController.Get_ORP_Error_XC(true);
+        Stack_Alert_Err_Morp.IsVisible = CharacteristicController.Get_ORP_Error_XC(false);
+        Label_Alert_Err_Morp.IsVisible = CharacteristicController.Get_ORP_Error_XC(false);
         Label_Current_Value_Value.Text = CharacteristicController.GetORPR_XC() + " mV";
 
         Label_Setpoint_Value.Text = CharacteristicController.Get_ORP_Set_Display_XC() + "0 mV";

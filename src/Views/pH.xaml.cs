@@ -115,10 +115,10 @@ public partial class pH : ContentPage
         double value = args.NewValue;
         Console.WriteLine("Debug -> value = "+value);
 
-        int res = Convert.ToInt32(value);
+        double res = Convert.ToInt32(value);
         Console.WriteLine("Debug -> value = "+value);
-        // Integer division drops the last digit and the label appends "0", e.g. 72 becomes 7 and
-        // shows "70". Convert.ToInt32 rounds halves to even first, so 72.5 gives 72.
+        // Divided as a double and the label appends "0", e.g. 72 becomes 7.2 and shows "7.20", as
+        // the setpoint label does. Convert.ToInt32 rounds halves to even first, so 72.5 gives 72.
         res /= 10;
         
         Label_Slider_Value.Text = res.ToString()+"0";

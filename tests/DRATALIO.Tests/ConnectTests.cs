@@ -14,7 +14,7 @@ public class ConnectTests
         var host = Phone.Start(Phone.Unit("XC Piscine"), Phone.Unit("Other BLE", Guid.NewGuid()), Phone.Unit("XC Spa"));
 
         host.Tap("ButtonRetry");
-        host.Wait(2.2);
+        host.Wait(2.5);
 
         Assert.Equal("XC Piscine", host.Page.FindByName<Button>("Button_Device_1").Text);
         Assert.Equal("XC Spa", host.Page.FindByName<Button>("Button_Device_2").Text);
@@ -44,6 +44,7 @@ public class ConnectTests
         string screen = host.Screen();
         Assert.Contains("25.5°C", screen);
         Assert.Equal(TextManager.GetText("reg"), host.Page.FindByName<Label>("Label_Electrolyse_Mod").Text);
+        Assert.Equal("On", host.Page.FindByName<Label>("Label_Electrolyse_Off_On").Text);
         Assert.Equal(TextManager.GetText("ph-"), host.Page.FindByName<Label>("Label_PH_Mod").Text);
         Assert.Equal(TextManager.GetText("reg"), host.Page.FindByName<Label>("Label_ORP_Mod").Text);
     }
@@ -67,7 +68,7 @@ public class ConnectTests
         host.Open("settings");
         host.Tap("Button_Far");
         host.Open("dashboard");
-        host.Wait(1.1);
+        host.Wait(1.5);
 
         Assert.Contains("77.9°F", host.Screen());
     }

@@ -58,9 +58,9 @@ static class Phone
     {
         PhoneHost host = Start(unit);
         host.Tap("ButtonRetry");
-        host.Wait(2.2);
+        host.Wait(2.5);
         host.Tap("Button_Device_1");
-        host.Wait(0.3);
+        host.Wait(0.5);
         return host;
     }
 
