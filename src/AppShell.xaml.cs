@@ -19,7 +19,8 @@ public partial class AppShell : Shell
         Content_ORP.Title = TextManager.GetText("orp");
         Content_Electrolyse.Title = TextManager.GetText("electrolyse");
 
-        // DevTest's relative routes "alerts" and "/alerts" push the page, so it is a global route too.
+        // DevTest's relative routes "alerts" and "/alerts" push the page, so it is a global route
+        // too.
         Routing.RegisterRoute("alerts", typeof(Alerts));
     }
 }

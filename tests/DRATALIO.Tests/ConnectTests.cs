@@ -50,6 +50,24 @@ public class ConnectTests
     }
 
     [Fact]
+    public void AUnitOutOfRangeIsRetriedUntilItIsBack()
+    {
+        var unit = Phone.Unit();
+        var host = Phone.Start(unit);
+        host.Tap("ButtonRetry");
+        host.Wait(2.5);
+
+        Plugin.BLE.StandInUnit.InRange.Clear();
+        host.Tap("Button_Device_1");
+        host.Wait(0.5);
+        Assert.Equal(TextManager.GetText("connection_in_progress"), host.Page.FindByName<Label>("LabelStatus").Text);
+
+        Plugin.BLE.StandInUnit.InRange.Add(unit);
+        host.Wait(0.5);
+        Assert.IsType<Views.DashBoard>(host.Page);
+    }
+
+    [Fact]
     public void BeforeAnyConnectionTheDashboardSaysToConnect()
     {
         var host = Phone.Start(Phone.Unit());
