@@ -24,18 +24,6 @@ class UiLoop : SynchronizationContext
 
     public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
 
-    public override void Send(SendOrPostCallback d, object state)
-    {
-        if (Thread.CurrentThread == Thread)
-        {
-            d(state);
-            return;
-        }
-        using var done = new ManualResetEventSlim();
-        queue.Add(() => { try { d(state); } finally { done.Set(); } });
-        done.Wait();
-    }
-
     /// <summary>
     /// Runs the posted work for the given time, or only what is ready now for zero. An exception
     /// that the app lets escape goes on to the caller.

@@ -27,7 +27,7 @@ namespace DRATALIO.Helpers
         {
             if (hex == null)
                 return null;
-            return string.Join(" ", Enumerable.Range(0, (hex.Length + 1) / 2).Select(i => hex.Substring(2 * i, Math.Min(2, hex.Length - 2 * i))));
+            return string.Join(" ", Enumerable.Range(0, hex.Length / 2).Select(i => hex.Substring(2 * i, 2)));
         }
 
         /// <summary>

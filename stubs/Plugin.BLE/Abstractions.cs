@@ -27,7 +27,6 @@ namespace Plugin.BLE.Abstractions.EventArgs
 
     public class BluetoothStateChangedArgs : System.EventArgs
     {
-        public BluetoothState NewState { get; init; }
     }
 }
 
