@@ -1441,11 +1441,12 @@ namespace DRATALIO.Helpers
 
             double result;
 
-            // The pH setpoint is stored in tenths. For example, 72 gives "7.2".
+            // The pH setpoint is stored in tenths and keeps one decimal. For example, 72 gives "7.2"
+            // and 70 gives "7.0".
             result = FormulaController.BinaryToInt(FormulaController.HexToBinary(datamsg3c1?.Substring(24, 2)));
             result /= 10;
 
-            return result.ToString();
+            return result.ToString("0.0");
         }
         //##################################################################
         public static string Get_ORP_Set_Display_XC()

@@ -50,7 +50,7 @@ public partial class pH : ContentPage
         Button_PH_Minus.Text = Helpers.CharacteristicController.Check_PH_State("ph-");
         Button_PH_Plus.Text = Helpers.CharacteristicController.Check_PH_State("ph+");
 
-        // The trailing "0" scales the setpoint text the same way as the slider label.
+        // The trailing "0" gives the one-decimal setpoint two decimals, as on the slider label.
         Label_Setpoint_Value.Text = Helpers.CharacteristicController.Get_PH_Set()+"0";
 
         Label_PH_Current_Value.Text = Helpers.TextManager.GetText("current_value") + " : " + Helpers.CharacteristicController.Get_PH_Current_Value();
@@ -117,11 +117,12 @@ public partial class pH : ContentPage
 
         double res = Convert.ToInt32(value);
         Console.WriteLine("Debug -> value = "+value);
-        // Divided as a double and the label appends "0", e.g. 72 becomes 7.2 and shows "7.20", as
-        // the setpoint label does. Convert.ToInt32 rounds halves to even first, so 72.5 gives 72.
+        // Divided as a double, kept to one decimal, and the label appends "0", e.g. 72 shows "7.20"
+        // and 70 "7.00", as the setpoint label does. Convert.ToInt32 rounds halves to even first,
+        // so 72.5 gives 72.
         res /= 10;
         
-        Label_Slider_Value.Text = res.ToString()+"0";
+        Label_Slider_Value.Text = res.ToString("0.0")+"0";
         Console.WriteLine("Debug -> Label_Slider_Value.Text = "+Label_Slider_Value.Text);
     }
 

@@ -29,15 +29,15 @@ public class PageTests
     [Fact]
     public void PHShowsItsValuesAndSendsCommands()
     {
-        // pH in 24h mode, so pH- is off.
-        var unit = Phone.Unit(char1: "31 0A 00 15 08 00 00 92 48 82 41 00 00 00 00 00 00 00 00 00");
+        // pH in 24h mode, so pH- is off, and a whole setpoint of 7.0.
+        var unit = Phone.Unit(char1: "31 0A 00 15 08 00 00 92 46 82 41 00 00 00 00 00 00 00 00 00");
         var host = Phone.Connected(unit);
 
         host.Open("ph");
         Assert.Equal("On", Text(host, "Label_PH_Off_On"));
         Assert.Equal("Off", host.Page.FindByName<Button>("Button_PH_Minus").Text);
         Assert.EndsWith(" : 7.3", Text(host, "Label_PH_Current_Value"));
-        Assert.Equal(7.2.ToString() + "0", Text(host, "Label_Setpoint_Value"));
+        Assert.Equal(7.0.ToString("0.00"), Text(host, "Label_Setpoint_Value"));
 
         host.Tap("Button_PH_Minus");
         Assert.Equal("{\"mf\":[4,2]}", Phone.Received(unit));
@@ -47,8 +47,8 @@ public class PageTests
         Console.SetOut(output);
         try
         {
-            host.Slide("Slider_ph_set", 70);
             host.Slide("Slider_ph_set", 72);
+            host.Slide("Slider_ph_set", 70);
             Assert.Equal("{\"mf\":[4,2]}", Phone.Received(unit));
             host.Wait(0.6);
         }
@@ -56,9 +56,9 @@ public class PageTests
         {
             Console.SetOut(console);
         }
-        Assert.Equal("{\"ps\":[0,72]}", Phone.Received(unit));
+        Assert.Equal("{\"ps\":[0,70]}", Phone.Received(unit));
         Assert.Single(output.ToString().Split('\n'), line => line.StartsWith("XC Piscine <- "));
-        Assert.Equal(7.2.ToString() + "0", Text(host, "Label_Slider_Value"));
+        Assert.Equal(7.0.ToString("0.00"), Text(host, "Label_Slider_Value"));
     }
 
     [Fact]
