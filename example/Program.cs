@@ -20,15 +20,26 @@ while ((line = Console.ReadLine()) != null)
 {
     string[] words = line.Trim().Split(' ', 2);
     string rest = words.Length > 1 ? words[1] : "";
-    switch (words[0])
+    const string commands = "Commands: tap <x:Name or text>, slide <x:Name> <value>, open <route>, wait <seconds>, show, quit";
+    try
     {
-        case "tap": host.Tap(rest); break;
-        case "slide": host.Slide(rest.Split(' ')[0], double.Parse(rest.Split(' ')[1])); break;
-        case "open": host.Open(rest); break;
-        case "wait": host.Wait(double.Parse(rest)); break;
-        case "show": break;
-        case "quit": return;
-        default: Console.WriteLine("Commands: tap <x:Name or text>, slide <x:Name> <value>, open <route>, wait <seconds>, show, quit"); continue;
+        switch (words[0])
+        {
+            case "tap": host.Tap(rest); break;
+            case "slide": host.Slide(rest.Split(' ')[0], double.Parse(rest.Split(' ')[1])); break;
+            case "open": host.Open(rest); break;
+            case "wait": host.Wait(double.Parse(rest)); break;
+            case "show": break;
+            case "quit": return;
+            default: Console.WriteLine(commands); continue;
+        }
+    }
+    catch (Exception e) when (e is ArgumentException or FormatException or IndexOutOfRangeException)
+    {
+        // A mistyped command is reported and the session, with the units' state, goes on.
+        Console.WriteLine(e.Message);
+        Console.WriteLine(commands);
+        continue;
     }
     Console.WriteLine(host.Screen());
 }
