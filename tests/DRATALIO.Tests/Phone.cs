@@ -59,9 +59,20 @@ static class Phone
         PhoneHost host = Start(unit);
         host.Tap("ButtonRetry");
         host.Wait(2.5);
+        Until(host, () => host.Screen().Contains("[Button_Device_1]"));
         host.Tap("Button_Device_1");
         host.Wait(0.5);
+        Until(host, () => host.Page is DRATALIO.Views.DashBoard);
         return host;
+    }
+
+    /// <summary>
+    /// Waits up to five seconds more for what the first, cold start of the app shows late.
+    /// </summary>
+    static void Until(PhoneHost host, Func<bool> shown)
+    {
+        for (int i = 0; i < 50 && !shown(); i++)
+            host.Wait(0.1);
     }
 
     /// <summary>
