@@ -13,6 +13,8 @@ namespace DRATALIO.Example;
 class UiLoop : SynchronizationContext
 {
     private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+    // The timed work, touched on the UI thread alone; it runs in the order it falls due.
+    private readonly List<(DateTime Due, Action Work)> timed = new List<(DateTime, Action)>();
 
     public Thread Thread { get; } = Thread.CurrentThread;
     public IDispatcher Dispatcher { get; }
@@ -25,8 +27,17 @@ class UiLoop : SynchronizationContext
     public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
 
     /// <summary>
-    /// Runs the posted work for the given time, or only what is ready now for zero. An exception
-    /// that the app lets escape goes on to the caller.
+    /// Posts work to run once the delay has passed.
+    /// </summary>
+    public void PostDelayed(TimeSpan delay, Action work)
+    {
+        DateTime due = DateTime.UtcNow + delay;
+        Post(_ => timed.Add((due, work)), null);
+    }
+
+    /// <summary>
+    /// Runs the posted work and the timed work that falls due for the given time, or only what is
+    /// ready now for zero. An exception that the app lets escape goes on to the caller.
     /// </summary>
     public void Run(TimeSpan time)
     {
@@ -34,10 +45,24 @@ class UiLoop : SynchronizationContext
         SynchronizationContext.SetSynchronizationContext(this);
         while (true)
         {
-            TimeSpan left = end - DateTime.UtcNow;
-            if (!queue.TryTake(out Action work, left > TimeSpan.Zero ? left : TimeSpan.Zero))
+            DateTime now = DateTime.UtcNow;
+            if (queue.TryTake(out Action work))
+            {
+                work();
+                continue;
+            }
+            if (timed.Count > 0 && timed.Min(t => t.Due) <= now)
+            {
+                var first = timed.MinBy(t => t.Due);
+                timed.Remove(first);
+                first.Work();
+                continue;
+            }
+            DateTime wake = timed.Select(t => t.Due).Append(end).Min();
+            if (wake <= now)
                 return;
-            work();
+            if (queue.TryTake(out work, wake - now))
+                work();
         }
     }
 }
@@ -66,7 +91,7 @@ class HostDispatcher : IDispatcher
 
     public bool DispatchDelayed(TimeSpan delay, Action action)
     {
-        Task.Delay(delay).ContinueWith(_ => loop.Post(_ => action(), null));
+        loop.PostDelayed(delay, action);
         return true;
     }
 
@@ -78,11 +103,9 @@ class HostDispatcher : IDispatcher
 /// </summary>
 class HostTimer : IDispatcherTimer
 {
-    // Keeps running timers from being collected while nothing else refers to them.
-    private static readonly HashSet<HostTimer> running = new HashSet<HostTimer>();
-
     private readonly UiLoop loop;
-    private Timer timer;
+    // Marks the ticks of the latest start, so a stopped and restarted timer ticks once per interval.
+    private object started;
 
     public HostTimer(UiLoop loop)
     {
@@ -97,22 +120,22 @@ class HostTimer : IDispatcherTimer
     public void Start()
     {
         IsRunning = true;
-        running.Add(this);
-        timer = new Timer(_ => loop.Post(_ => OnTick(), null), null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
+        object run = started = new object();
+        loop.PostDelayed(Interval, () => OnTick(run));
     }
 
     public void Stop()
     {
         IsRunning = false;
-        running.Remove(this);
-        timer?.Dispose();
     }
 
-    private void OnTick()
+    private void OnTick(object run)
     {
-        if (!IsRunning)
+        if (!IsRunning || run != started)
             return;
-        if (!IsRepeating)
+        if (IsRepeating)
+            loop.PostDelayed(Interval, () => OnTick(run));
+        else
             Stop();
         Tick?.Invoke(this, EventArgs.Empty);
     }
