@@ -65,7 +65,7 @@ public partial class Devices : ContentPage
     /// Connects to the unit at the given index of the last scan, loads its services and
     /// characteristics into BLEServices and BLECharacteristics, then opens the dashboard.
     /// </summary>
-    private async void Device_Clicked(int device_number)
+    private async void Device_Clicked(int device_number, int attempt = 1)
     {
 
         LabelStatus.Text = TextManager.GetText("connection_in_progress");
@@ -90,12 +90,19 @@ public partial class Devices : ContentPage
                 ButtonRetry.IsVisible = true;
 
             }
-            catch (DeviceConnectionException)
+            catch (DeviceConnectionException) when (attempt < 3)
             {
-                // Retries by calling itself with the same index, with no limit and without
-                // awaiting; a unit that keeps refusing the connection loops here until it succeeds
-                // or a different exception escapes.
-                Device_Clicked(device_number);
+                // Retries with the same index a second later, three tries in all.
+                await Task.Delay(1000);
+                Device_Clicked(device_number, attempt + 1);
+            }
+            catch (Exception e) when (e is DeviceConnectionException or ArgumentOutOfRangeException)
+            {
+                // A unit that keeps refusing, or whose GATT table lacks a service or characteristic
+                // that GetServicesCharacteristics reads, is given up and a new scan is offered.
+                LabelStatus.Text = TextManager.GetText("cannot_connect_to_device");
+                Activity_Indicator.IsRunning = false;
+                ButtonRetry.IsVisible = true;
             }
 
 
@@ -381,7 +388,7 @@ public partial class Devices : ContentPage
     /// Reads the connected unit's GATT table by position, not by UUID, so it depends on the unit
     /// always exposing at least five services in this order. The counts it needs are 1, 3, 3, 1 and
     /// 4 characteristics in services one to five; fewer throws ArgumentOutOfRangeException, which
-    /// Device_Clicked does not catch.
+    /// Device_Clicked reports as a failed connection.
     /// </summary>
     private static async Task GetServicesCharacteristics(IDevice device)
     {

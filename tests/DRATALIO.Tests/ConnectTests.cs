@@ -50,7 +50,7 @@ public class ConnectTests
     }
 
     [Fact]
-    public void AUnitOutOfRangeIsRetriedUntilItIsBack()
+    public void AUnitOutOfRangeIsRetriedThenGivenUp()
     {
         var unit = Phone.Unit();
         var host = Phone.Start(unit);
@@ -63,8 +63,30 @@ public class ConnectTests
         Assert.Equal(TextManager.GetText("connection_in_progress"), host.Page.FindByName<Label>("LabelStatus").Text);
 
         Plugin.BLE.StandInUnit.InRange.Add(unit);
-        host.Wait(0.5);
+        host.Wait(1.5);
         Assert.IsType<Views.DashBoard>(host.Page);
+
+        // Out of range for good: three tries a second apart, then a new scan is offered.
+        host.Open("devices");
+        Plugin.BLE.StandInUnit.InRange.Clear();
+        host.Tap("Button_Device_1");
+        host.Wait(3);
+        Assert.Equal(TextManager.GetText("cannot_connect_to_device"), host.Page.FindByName<Label>("LabelStatus").Text);
+        Assert.True(host.Page.FindByName<Button>("ButtonRetry").IsVisible);
+    }
+
+    [Fact]
+    public void AUnitLackingAServiceIsNotConnected()
+    {
+        var host = Phone.Start(new Plugin.BLE.StandInUnit("XC Short", Phone.XC, new[] { new[] { new byte[4] } }));
+        host.Tap("ButtonRetry");
+        host.Wait(2.5);
+
+        host.Tap("Button_Device_1");
+        host.Wait(0.5);
+
+        Assert.IsType<Views.Devices>(host.Page);
+        Assert.Equal(TextManager.GetText("cannot_connect_to_device"), host.Page.FindByName<Label>("LabelStatus").Text);
     }
 
     [Fact]
