@@ -69,7 +69,7 @@ public partial class ORP : ContentPage
         double value = args.NewValue;
         Console.WriteLine("Debug -> value = " + value);
 
-        int value_int = Convert.ToInt32(value);
+        int value_int = Convert.ToInt32(Math.Round(value, MidpointRounding.AwayFromZero));
 
         Console.WriteLine("Debug -> value = " + value);
         // The slider runs 35 to 99 in tens of millivolts; appending "0" shows 35 as 350 mV and 99
@@ -112,9 +112,8 @@ public partial class ORP : ContentPage
                     // Earlier timers see a non-zero count and do nothing but decrement.
                     if (callNumber == 0)
                     {
-                        // On vérifie que la nouvelle valeur et l'ancienne valeur ne sont pas les mêmes, ND que 
-                        // l'ancienne valeur n'est pas similaire à la valeur actuelle du slider
-                        if (new_value != value && old_value != value)
+                        // On vérifie que la valeur actuelle du slider n'est pas celle du dernier envoi
+                        if (new_value != value)
                         {
                             int res = Convert.ToInt32(value);
 
@@ -126,7 +125,7 @@ public partial class ORP : ContentPage
                             Console.WriteLine("Debug -> fast_send = " + new_value);
 
                             // Shifts the history before storing the new value, so the comparison
-                            // above always covers the previous two sends.
+                            // above covers the last send.
                             old_value = new_value;
 
                             Console.WriteLine("Debug -> warning : value = " + new_value);

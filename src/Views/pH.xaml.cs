@@ -115,11 +115,11 @@ public partial class pH : ContentPage
         double value = args.NewValue;
         Console.WriteLine("Debug -> value = "+value);
 
-        double res = Convert.ToInt32(value);
+        double res = Math.Round(value, MidpointRounding.AwayFromZero);
         Console.WriteLine("Debug -> value = "+value);
         // Divided as a double, kept to one decimal, and the label appends "0", e.g. 72 shows "7.20"
-        // and 70 "7.00", as the setpoint label does. Convert.ToInt32 rounds halves to even first,
-        // so 72.5 gives 72.
+        // and 70 "7.00", as the setpoint label does. Halves round away from zero first, as the
+        // value sent does, so 72.5 shows "7.30".
         res /= 10;
         
         Label_Slider_Value.Text = res.ToString("0.0")+"0";
@@ -179,7 +179,7 @@ public partial class pH : ContentPage
                         // this method is only called once, when the callcount has returned to 0
 
                         // Check if the value is different
-                        if (new_value != value && old_value != value)
+                        if (new_value != value)
                         {
                             int res = Convert.ToInt32(value);
 
@@ -189,7 +189,8 @@ public partial class pH : ContentPage
                             Console.WriteLine("Debug -> fast_send = " + new_value);
 
                             // Shifts the history: old_value takes the previous send and new_value
-                            // the current one, which the check above compares against.
+                            // the current one, which the check above compares against, so only a
+                            // repeat of the last send is skipped.
                             old_value = new_value;
                             Console.WriteLine("Debug -> warning : value = " + new_value);
 

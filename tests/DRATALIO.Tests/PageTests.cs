@@ -59,6 +59,13 @@ public class PageTests
         Assert.Equal("{\"ps\":[0,70]}", Phone.Received(unit));
         Assert.Single(output.ToString().Split('\n'), line => line.StartsWith("XC Piscine <- "));
         Assert.Equal(7.0.ToString("0.00"), Text(host, "Label_Slider_Value"));
+
+        // Back to the setpoint sent before the last one.
+        host.Slide("Slider_ph_set", 72);
+        host.Wait(0.6);
+        host.Slide("Slider_ph_set", 70);
+        host.Wait(0.6);
+        Assert.Equal("{\"ps\":[0,70]}", Phone.Received(unit));
     }
 
     [Fact]
@@ -87,6 +94,12 @@ public class PageTests
         host.Wait(1.5);
         Assert.Contains(TextManager.GetText("alert_err_morp"), host.Screen());
 
+        host.Slide("Slider_orp_set", 64);
+        host.Wait(0.6);
+        Assert.Equal("{\"os\":[0,64]}", Phone.Received(unit));
+
+        host.Slide("Slider_orp_set", 65);
+        host.Wait(0.6);
         host.Slide("Slider_orp_set", 64);
         host.Wait(0.6);
         Assert.Equal("{\"os\":[0,64]}", Phone.Received(unit));
