@@ -22,9 +22,14 @@ public partial class MainScreen : ContentPage
     }
 
 
+    // The timer of the last click; the next click disposes it, so one loop refreshes the page.
+    private PeriodicTimer refreshTimer;
+
     private async Task RunInBackground(TimeSpan timeSpan, Action action)
     {
         var periodicTimer = new PeriodicTimer(timeSpan);
+        refreshTimer?.Dispose();
+        refreshTimer = periodicTimer;
         // After each tick the code resumes on the UI thread the click ran on, so action can set
         // labels. The loop ends only when the timer is disposed.
         while (await periodicTimer.WaitForNextTickAsync())
@@ -32,31 +37,32 @@ public partial class MainScreen : ContentPage
     }
 
     /// <summary>
-    /// Shows the device name and five characteristic values as hex text.
+    /// Shows the device name and five characteristic values as hex text; before a connection the
+    /// labels are empty.
     /// </summary>
     void action()
     {
-        Label_Title.Text = BLECharacteristics.Service2GenericAccess_DeviceName.StringValue;
+        Label_Title.Text = BLECharacteristics.Service2GenericAccess_DeviceName?.StringValue;
 
         string hex;
 
-        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service4CustomService_CustomCharacteristic1.Value);
+        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service4CustomService_CustomCharacteristic1?.Value);
 
         Label_Charac_0.Text = hex;
 
-        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic1.Value);
+        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic1?.Value);
 
         Label_Charac_1.Text = hex;
 
-        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic2.Value);
+        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic2?.Value);
 
         Label_Charac_2.Text = hex;
 
-        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic3.Value);
+        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic3?.Value);
 
         Label_Charac_3.Text = hex;
 
-        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic4.Value);
+        hex = FormulaController.ByteArrayToHex(BLECharacteristics.Service5CustomService_CustomCharacteristic4?.Value);
 
         Label_Charac_4.Text = hex;
     }

@@ -167,16 +167,30 @@ public class PageTests
     public void MainScreenRefreshShowsNameAndValuesEverySecond()
     {
         var unit = Phone.Unit();
-        var host = Phone.Connected(unit);
-
+        // Refresh before any connection: the page fills once a unit is connected.
+        var host = Phone.Start(unit);
         host.Open("mainscreen");
         host.Tap("Refresh data");
+        Phone.Connect(host);
+        host.Open("mainscreen");
+        host.Wait(1.5);
         Assert.Equal("XC Piscine", Text(host, "Label_Title"));
-        Assert.Equal("310A002508000092488241000000000000000000", Text(host, "Label_Charac_1"));
 
         Phone.SetByte(unit, 1, 0, 0xFF);
+        host.Tap("Refresh data");
+        Assert.Equal("FF0A002508000092488241000000000000000000", Text(host, "Label_Charac_1"));
+
+        Phone.SetByte(unit, 1, 0, 0x31);
         host.Wait(1.5);
-        Assert.StartsWith("FF0A", Text(host, "Label_Charac_1"));
+        Assert.StartsWith("310A", Text(host, "Label_Charac_1"));
+
+        // Each tap restarts the refresh: one a second, not one for each tap.
+        var title = host.Page.FindByName<Label>("Label_Title");
+        int refreshes = 0;
+        title.PropertyChanged += (s, e) => { if (e.PropertyName == "Text" && title.Text != "") { refreshes++; title.Text = ""; } };
+        title.Text = "";
+        host.Wait(2.5);
+        Assert.InRange(refreshes, 1, 3);
     }
 
     [Fact]

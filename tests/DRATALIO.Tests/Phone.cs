@@ -51,12 +51,14 @@ static class Phone
         return new PhoneHost();
     }
 
+    public static PhoneHost Connected(StandInUnit unit) => Connect(Start(unit));
+
     /// <summary>
-    /// Scans, taps the first unit found, and waits for the dashboard.
+    /// Opens the devices page, scans, taps the first unit found, and waits for the dashboard.
     /// </summary>
-    public static PhoneHost Connected(StandInUnit unit)
+    public static PhoneHost Connect(PhoneHost host)
     {
-        PhoneHost host = Start(unit);
+        host.Open("devices");
         host.Tap("ButtonRetry");
         host.Wait(2.5);
         Until(host, () => host.Screen().Contains("[Button_Device_1]"));
