@@ -40,10 +40,10 @@ namespace DRATALIO.Helpers
         //##################################################################
         private static string GetCharacteristic(int number)
         {
-            byte[] resultValue1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1.Value;
-            byte[] resultValue2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2.Value;
-            byte[] resultValue3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3.Value;
-            byte[] resultValue4 = BLECharacteristics.Service5CustomService_CustomCharacteristic4.Value;
+            byte[] resultValue1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1?.Value;
+            byte[] resultValue2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2?.Value;
+            byte[] resultValue3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3?.Value;
+            byte[] resultValue4 = BLECharacteristics.Service5CustomService_CustomCharacteristic4?.Value;
 
             string resultValueHexa1 = FormulaController.ByteArrayToHex(resultValue1);
             string resultValueHexa2 = FormulaController.ByteArrayToHex(resultValue2);
@@ -57,7 +57,8 @@ namespace DRATALIO.Helpers
 
 
 
-            // Returns the hex text of characteristic 1–4. Callers index into it at steps of 3 (0,
+            // Returns the hex text of characteristic 1–4, null before a unit is connected, so that
+            // callers' "?." chains give their defaults. Callers index into it at steps of 3 (0,
             // 3, 6 … 54), which matches two hex digits plus one separator per byte. For example,
             // offset 27 is the tenth byte. Any other number returns an error text, and callers
             // would then parse that text as if it were data.

@@ -28,6 +28,9 @@ public partial class Aux2 : ContentPage
     }
     public void action()
     {
+        // Until the unit's state has been read there is no second byte to show, and the label
+        // keeps its text.
+        if ((BLECharacteristics.Service5CustomService_CustomCharacteristic1?.Value?.Length ?? 0) < 2) { return; }
         byte[] g1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1.Value;
         byte[] g2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2.Value;
         byte[] g3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3.Value;
@@ -41,7 +44,7 @@ public partial class Aux2 : ContentPage
         string G3_hex_space = FormulaController.AddSpaces(G3_hex);
         string G4_hex_space = FormulaController.AddSpaces(G4_hex);
         // Takes the second byte of the first characteristic, since "AA BB ..." puts chars 3-4 at
-        // the second byte. Throws if the spaced text is shorter than five characters.
+        // the second byte.
         string G2_binary = FormulaController.HexToBinary(G1_hex_space?.Substring(3, 2));
         // Bits at offsets 4-5 of that byte's binary text give the status. Any value other than 0
         // or 1 leaves the label unchanged.

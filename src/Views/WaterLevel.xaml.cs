@@ -29,12 +29,12 @@ public partial class WaterLevel : ContentPage
 
     public void action()
     {
-        // These read each characteristic's cached Value as it stands; no read from the device
-        // happens in this method.
-        var value_service_5_custom_service_custom_characteristic_1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1.Value;
-        var value_service_5_custom_service_custom_characteristic_2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2.Value;
-        var value_service_5_custom_service_custom_characteristic_3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3.Value;
-        var value_service_5_custom_service_custom_characteristic_4 = BLECharacteristics.Service5CustomService_CustomCharacteristic4.Value;
+        // These read each characteristic's cached Value as it stands, null before a connection;
+        // no read from the device happens in this method.
+        var value_service_5_custom_service_custom_characteristic_1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1?.Value;
+        var value_service_5_custom_service_custom_characteristic_2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2?.Value;
+        var value_service_5_custom_service_custom_characteristic_3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3?.Value;
+        var value_service_5_custom_service_custom_characteristic_4 = BLECharacteristics.Service5CustomService_CustomCharacteristic4?.Value;
 
         var value_1_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_1);
         var value_2_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_2);

@@ -31,7 +31,7 @@ public class PageTests
     {
         // pH in 24h mode, so pH- is off, and a whole setpoint of 7.0.
         var unit = Phone.Unit(char1: "31 0A 00 15 08 00 00 92 46 82 41 00 00 00 00 00 00 00 00 00");
-        var host = Phone.Connected(unit);
+        var host = Phone.Connected(unit, "ph");
 
         host.Open("ph");
         Assert.Equal("On", Text(host, "Label_PH_Off_On"));
@@ -132,7 +132,7 @@ public class PageTests
     public void WaterLevelShowsStateMessageAndIcon()
     {
         var unit = Phone.Unit();
-        var host = Phone.Connected(unit);
+        var host = Phone.Connected(unit, "waterlevel");
 
         host.Open("waterlevel");
         host.Wait(1.5);
@@ -153,7 +153,7 @@ public class PageTests
     {
         // pH fitted, ORP not, auxiliary 2 active.
         var unit = Phone.Unit(char1: "31 04 00 25 08 00 00 92 48 82 41 00 00 00 00 00 00 00 00 00");
-        var host = Phone.Connected(unit);
+        var host = Phone.Connected(unit, "auxiliary2");
 
         host.Open("auxiliary2");
         host.Wait(1.5);

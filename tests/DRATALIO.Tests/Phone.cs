@@ -51,7 +51,19 @@ static class Phone
         return new PhoneHost();
     }
 
-    public static PhoneHost Connected(StandInUnit unit) => Connect(Start(unit));
+    /// <summary>
+    /// Opens these pages first, as a user may before connecting, then connects to the unit.
+    /// </summary>
+    public static PhoneHost Connected(StandInUnit unit, params string[] openedFirst)
+    {
+        PhoneHost host = Start(unit);
+        foreach (string route in openedFirst)
+        {
+            host.Open(route);
+            host.Wait(1.2);
+        }
+        return Connect(host);
+    }
 
     /// <summary>
     /// Opens the devices page, scans, taps the first unit found, and waits for the dashboard.
