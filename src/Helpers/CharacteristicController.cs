@@ -918,10 +918,10 @@ namespace DRATALIO.Helpers
             string datamsg1c1 = GetCharacteristic(1);
             //####### LAST PROG
             DateTime datetimenow = DateTime.Now;
-            // Takes hours and minutes from fixed positions in DateTime.ToString(). This depends on
-            // the current culture's date format placing HH at index 11 and mm at index 14.
-            string hours_now = datetimenow.ToString().Substring(11, 2);
-            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString().Substring(14, 2));
+            // Takes the hours (00 to 23) and minutes of the current time, whatever the culture's
+            // date format.
+            string hours_now = datetimenow.ToString("HH");
+            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString("mm"));
             // The rounded time is turned into a slot number compared against the schedule slots,
             // for example 14:30 as slot 29 if TimeToDecimal counts half hours.
             int time_now = FormulaController.TimeToDecimal(hours_now + ":" + minutes_now);
@@ -981,8 +981,8 @@ namespace DRATALIO.Helpers
             string datamsg1c1 = GetCharacteristic(1);
             //####### LAST PROG
             DateTime datetimenow = DateTime.Now;
-            string hours_now = datetimenow.ToString().Substring(11, 2);
-            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString().Substring(14, 2));
+            string hours_now = datetimenow.ToString("HH");
+            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString("mm"));
             int time_now = FormulaController.TimeToDecimal(hours_now + ":" + minutes_now);
 
             int lum_on = (int)(FormulaController
@@ -1034,8 +1034,8 @@ namespace DRATALIO.Helpers
             string datamsg1c1 = GetCharacteristic(2);
             //####### LAST PROG
             DateTime datetimenow = DateTime.Now;
-            string hours_now = datetimenow.ToString().Substring(11, 2);
-            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString().Substring(14, 2));
+            string hours_now = datetimenow.ToString("HH");
+            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString("mm"));
             int time_now = FormulaController.TimeToDecimal(hours_now + ":" + minutes_now);
 
             int el_on = (int)(FormulaController
@@ -1088,8 +1088,8 @@ namespace DRATALIO.Helpers
             string datamsg1c1 = GetCharacteristic(2);
             //####### LAST PROG
             DateTime datetimenow = DateTime.Now;
-            string hours_now = datetimenow.ToString().Substring(11, 2);
-            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString().Substring(14, 2));
+            string hours_now = datetimenow.ToString("HH");
+            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString("mm"));
             int time_now = FormulaController.TimeToDecimal(hours_now + ":" + minutes_now);
 
             int el_on = (int)(FormulaController
@@ -1146,8 +1146,8 @@ namespace DRATALIO.Helpers
             string datamsg1c1 = GetCharacteristic(1);
             //####### LAST PROG
             DateTime datetimenow = DateTime.Now;
-            string hours_now = datetimenow.ToString().Substring(11, 2);
-            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString().Substring(14, 2));
+            string hours_now = datetimenow.ToString("HH");
+            string minutes_now = FormulaController.RoundToHalfHour(datetimenow.ToString("mm"));
             int time_now = FormulaController.TimeToDecimal(hours_now + ":" + minutes_now);
 
             // Three start/stop pairs sit in consecutive bytes: 9/12, 15/18 and 21/24.
@@ -1555,8 +1555,8 @@ namespace DRATALIO.Helpers
             string datamsg4c1 = GetCharacteristic(4);
             string bit24 = FormulaController.HexToBinary(datamsg4c1?.Substring(24, 2));
             string bit27 = FormulaController.HexToBinary(datamsg4c1?.Substring(27, 2));
-            // Only Status is returned. It comes from byte 24, character 4 of characteristic 4,
-            // whichever branch runs below.
+            // Only Status is returned: byte 24, character 4 of characteristic 4 on the XC layout,
+            // byte 27, character 3 on the older one.
             bool Status = FormulaController.Get_Bool_From_Bin_0isFalse(bit24?.Substring(4, 1));
 
             bool Status2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(3, 2));
@@ -1567,7 +1567,7 @@ namespace DRATALIO.Helpers
             if (Is_Meteor_XC())// NEW W3
             { Status = FormulaController.Get_Bool_From_Bin_0isFalse(bit24?.Substring(4, 1)); }
             else// OLD W3
-            { Status2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(3, 1)); }
+            { Status = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(3, 1)); }
 
 
             return Status;
@@ -1650,11 +1650,10 @@ namespace DRATALIO.Helpers
 
 
             string result = "";
-            // The enum name is compared with a localized text, so the branch depends on the text
-            // table returning the enum's own spelling.
-            if (I2BUTHAUT.ToString() != TextManager.GetText("none"))
+            // The probe stop itself picks the branch, in either language.
+            if (I2BUTHAUT != WaterLevels.None)
             {
-                if (I2BUTHAUT.ToString() == TextManager.GetText("overflow"))
+                if (I2BUTHAUT == WaterLevels.Overflow)
                 {
                     result = (waterlevel + 1) + " / 5";
                 }
@@ -1924,10 +1923,10 @@ namespace DRATALIO.Helpers
             string msg4c1 = GetCharacteristic(4);
             string bit27 = FormulaController.HexToBinary(msg4c1?.Substring(27, 2));
 
-            // Each slice passed here is two characters long, and the pair (x1, x2) selects one of
-            // the four cell types. On the XC layout the result is forced to XCELL.
-            bool x1 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(4, 2));
-            bool x2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(5, 2));
+            // Each flag is one bit, and the pair (x1, x2) selects one of the four cell types. On
+            // the XC layout the result is forced to XCELL.
+            bool x1 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(4, 1));
+            bool x2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(5, 1));
 
             ModesXlc result = ModesXlc.NoCell;
             if (x1 == false && x2 == false)
@@ -1960,8 +1959,8 @@ namespace DRATALIO.Helpers
             string msg4c1 = GetCharacteristic(4);
             string bit27 = FormulaController.HexToBinary(msg4c1?.Substring(27, 2));
 
-            bool x1 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(0, 2));
-            bool x2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(1, 2));
+            bool x1 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(0, 1));
+            bool x2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(1, 1));
 
             // The pair of flags picks a cell size of 60, 100, 120 or 160. 999 is only the starting
             // value before the four cases.
