@@ -1328,7 +1328,7 @@ namespace DRATALIO.Helpers
             if (text_name == "water")
                 return "Water";
             if (text_name == "lighting")
-                return "Lightning";
+                return "Lighting";
 
             //Orpheo / Brio
 

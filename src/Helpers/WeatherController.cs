@@ -27,8 +27,8 @@ namespace DRATALIO.Helpers
         #region Public methods
         /// <summary>
         /// async void, so callers cannot await it or see its exceptions. Watch Refreshed and
-        /// Weather_IsWeatherOk to know when a fetch has succeeded. On any failure the earlier field
-        /// values stay as they were.
+        /// Weather_IsWeatherOk to know when a fetch has succeeded. Any failure sets
+        /// Weather_IsWeatherOk to false; fields written before it keep their new values.
         /// </summary>
         public static async void GetWeather(string lat, string lon)
         {
@@ -56,10 +56,10 @@ namespace DRATALIO.Helpers
 
                         // Wind                  
                         double speed = (double)data["wind"]["speed"];
-                        double speedmph = Math.Round(speed, 1);
-                        // Multiplying by 1.609344 gives the km figure, e.g. 10 becomes 16.1 after
-                        // rounding to one decimal.
-                        double speedkph = Math.Round((speed * 1.609344), 1);
+                        // The default units give metres per second: times 3.6 gives km/h, and km/h
+                        // divided by 1.609344 gives mph, e.g. 10 becomes 36 and 22.4.
+                        double speedmph = Math.Round(speed * 3.6 / 1.609344, 1);
+                        double speedkph = Math.Round((speed * 3.6), 1);
                         Weather_WindMpH = speedmph.ToString() ?? "";
                         Weather_WindKmH = speedkph.ToString() ?? "";
                         Weather_Wind = speedkph.ToString() + " KmH / " + speedmph.ToString() + " MpH";
@@ -102,9 +102,11 @@ namespace DRATALIO.Helpers
                 }
                 if (data == null)
                     Weather_Title = "Weather response error";
+                Weather_IsWeatherOk = false;
             }
             catch (Exception)
             {
+                Weather_IsWeatherOk = false;
             }
         }
         #endregion
