@@ -87,15 +87,15 @@ namespace DRATALIO.Helpers
             string errors = FormulaController.HexToBinary(CharacteristicValue?.Substring(27, 2));
             bool ERR_TEMP = FormulaController.Get_Bool_From_Bin_0isFalse(errors?.Substring(2, 1));
             //###########################
-            double winttemp = FormulaController.BinaryToInt(FormulaController.HexToBinary(CharacteristicValue?.Substring(33, 2)));
+            double water_temp = FormulaController.BinaryToInt(FormulaController.HexToBinary(CharacteristicValue?.Substring(33, 2)));
             // The raw byte is in half degrees. For example, 51 gives 25.5 °C, which is 77.9 °F by
             // ×1.8+32.
-            winttemp = winttemp / 2;
+            water_temp = water_temp / 2;
 
             Console.WriteLine("CharacteristicValue = " + CharacteristicValue);
             Console.WriteLine("errors = " + errors);
             Console.WriteLine("ERR_TEMP = " + ERR_TEMP.ToString());
-            Console.WriteLine("water_temp = " + winttemp.ToString());
+            Console.WriteLine("water_temp = " + water_temp.ToString());
 
             // When the error flag is set, both units return the same alert text instead of a
             // number.
@@ -111,8 +111,8 @@ namespace DRATALIO.Helpers
             }
             else
             {
-                string C = winttemp.ToString() + "°C";
-                string F = (winttemp * 1.8 + 32).ToString() + "°F";
+                string C = water_temp.ToString() + "°C";
+                string F = (water_temp * 1.8 + 32).ToString() + "°F";
                 if (Cel_Or_Far == "Cel")
                     return C;
 
@@ -133,7 +133,7 @@ namespace DRATALIO.Helpers
             bool ERR_TEMP = FormulaController.Get_Bool_From_Bin_0isFalse(FormulaController.HexToBinary(CharacteristicValue?.Substring(24, 2))?.Substring(4, 1));
             // The division by 2 is applied to a double, so half degrees are kept. For example, 51
             // gives 25.5.
-            double wintemp = FormulaController.BinaryToInt(FormulaController.HexToBinary(CharacteristicValue?.Substring(27, 2))) / 2;
+            double water_temp = FormulaController.BinaryToInt(FormulaController.HexToBinary(CharacteristicValue?.Substring(27, 2))) / 2;
 
 
             string C = "";
@@ -147,9 +147,9 @@ namespace DRATALIO.Helpers
             }
             else
             {
-                C = (wintemp).ToString() + "°C";
-                F = (wintemp * 1.8 + 32).ToString() + "°F";
-                CF = (wintemp).ToString() + "°C / " + (wintemp * 1.8 + 32).ToString() + "°F";
+                C = (water_temp).ToString() + "°C";
+                F = (water_temp * 1.8 + 32).ToString() + "°F";
+                CF = (water_temp).ToString() + "°C / " + (water_temp * 1.8 + 32).ToString() + "°F";
             }
 
 
@@ -226,14 +226,14 @@ namespace DRATALIO.Helpers
         {
             string datamsg1c1 = GetCharacteristic(1);
             // pH mode in the XC layout is binary characters 2–3 of byte 9.
-            int mod_elys = (int)FormulaController.BinaryToInt(FormulaController.HexToBinary(datamsg1c1?.Substring(9, 2))?.Substring(2, 2));
+            int mod_ph = (int)FormulaController.BinaryToInt(FormulaController.HexToBinary(datamsg1c1?.Substring(9, 2))?.Substring(2, 2));
 
-            if (mod_elys == 0) { return TextManager.GetText("disabled"); }
-            else if (mod_elys == 1) { return TextManager.GetText("manual"); }
-            else if (mod_elys == 2) { return TextManager.GetText("programmed"); }
-            else if (mod_elys == 3) { return TextManager.GetText("auto"); }
-            else if (mod_elys == 4) { return TextManager.GetText("choc"); }
-            else if (mod_elys == 5) { return TextManager.GetText("reg"); }
+            if (mod_ph == 0) { return TextManager.GetText("disabled"); }
+            else if (mod_ph == 1) { return TextManager.GetText("manual"); }
+            else if (mod_ph == 2) { return TextManager.GetText("programmed"); }
+            else if (mod_ph == 3) { return TextManager.GetText("auto"); }
+            else if (mod_ph == 4) { return TextManager.GetText("choc"); }
+            else if (mod_ph == 5) { return TextManager.GetText("reg"); }
             else { return "ERROR : GetPHModXC()"; }
         }
         //##################################################################

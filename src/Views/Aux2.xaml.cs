@@ -45,10 +45,10 @@ public partial class Aux2 : ContentPage
         string G4_hex_space = FormulaController.AddSpaces(G4_hex);
         // Takes the second byte of the first characteristic, since "AA BB ..." puts chars 3-4 at
         // the second byte.
-        string G2_binary = FormulaController.HexToBinary(G1_hex_space?.Substring(3, 2));
+        string G1_byte2_binary = FormulaController.HexToBinary(G1_hex_space?.Substring(3, 2));
         // Bits at offsets 4-5 of that byte's binary text give the status. Any value other than 0
         // or 1 leaves the label unchanged.
-        int status_aux2 = (int) FormulaController.BinaryToInt(G2_binary?.Substring(4, 2));
+        int status_aux2 = (int) FormulaController.BinaryToInt(G1_byte2_binary?.Substring(4, 2));
         if (status_aux2 == 0)
         {
             label_mf_aux2.Text = "L'auxiliaire est désactivée";
