@@ -1321,9 +1321,9 @@ namespace DRATALIO.Helpers
             // The result is lower-cased by default, because lower is true unless the caller passes
             // false.
             if (lower)
-            { return aux1_type_text.ToString().ToLower(); }
+            { return aux1_type_text.ToLower(); }
             else
-            { return aux1_type_text.ToString(); }
+            { return aux1_type_text; }
         }
         //##################################################################
         public static bool GetORPError(bool InverseBoolean)
@@ -1559,8 +1559,6 @@ namespace DRATALIO.Helpers
             // byte 27, character 3 on the older one.
             bool Status = FormulaController.Get_Bool_From_Bin_0isFalse(bit24?.Substring(4, 1));
 
-            bool Status2 = FormulaController.Get_Bool_From_Bin_0isFalse(bit27?.Substring(3, 2));
-
 
 
 
@@ -1725,11 +1723,6 @@ namespace DRATALIO.Helpers
 
                     break;
                 default:
-                    if (CAPT_BEH)
-                    { string security = TextManager.GetText("alert_w_nsecu"); }
-                    else if (CAPT_BET)
-                    { string high = TextManager.GetText("alert_w_nhigh"); }
-
                     // Each level 0–4 picks a plain icon, or the "r" variant when either sensor
                     // flag is set. Level 4 uses the "r" icon in both cases.
                     if (CAPT_BEH == false && CAPT_BET == false && waterlevel == 0)

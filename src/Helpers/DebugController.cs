@@ -38,7 +38,7 @@ namespace DRATALIO.Helpers
             // text.
             if (value != null)
             {
-                TruePrintToConsole(File, MethodName, type, name, value.ToString());
+                TruePrintToConsole(File, MethodName, type, name, value);
             }
             else
             {

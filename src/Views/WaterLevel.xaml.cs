@@ -31,21 +31,13 @@ public partial class WaterLevel : ContentPage
     {
         // These read each characteristic's cached Value as it stands, null before a connection;
         // no read from the device happens in this method.
-        var value_service_5_custom_service_custom_characteristic_1 = BLECharacteristics.Service5CustomService_CustomCharacteristic1?.Value;
         var value_service_5_custom_service_custom_characteristic_2 = BLECharacteristics.Service5CustomService_CustomCharacteristic2?.Value;
-        var value_service_5_custom_service_custom_characteristic_3 = BLECharacteristics.Service5CustomService_CustomCharacteristic3?.Value;
         var value_service_5_custom_service_custom_characteristic_4 = BLECharacteristics.Service5CustomService_CustomCharacteristic4?.Value;
 
-        var value_1_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_1);
         var value_2_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_2);
-        var value_3_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_3);
         var value_4_hex = FormulaController.ByteArrayToHex(value_service_5_custom_service_custom_characteristic_4);
 
-        // Only the spaced forms of characteristics 2 and 4 are used below; the results for 1 and 3
-        // are dropped.
-        FormulaController.AddSpaces(value_1_hex);
         var value_2_hex_xp = FormulaController.AddSpaces(value_2_hex);
-        FormulaController.AddSpaces(value_3_hex);
         var value_4_hex_xp = FormulaController.AddSpaces(value_4_hex);
 
         label_water_level.Text = TextManager.GetText("water_level");
