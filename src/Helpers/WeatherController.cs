@@ -77,10 +77,9 @@ namespace DRATALIO.Helpers
 
 
                         // Sunrise & Sunset
-                        var years = new DateTime(1970, 1, 1, 0, 0, 0, 0);
                         // Sunrise and sunset arrive as Unix seconds counted from the 1970 epoch.
-                        DateTime sunrise = years.AddSeconds((double)data["sys"]["sunrise"]);
-                        DateTime sunset = years.AddSeconds((double)data["sys"]["sunset"]);
+                        DateTime sunrise = DateTime.UnixEpoch.AddSeconds((double)data["sys"]["sunrise"]);
+                        DateTime sunset = DateTime.UnixEpoch.AddSeconds((double)data["sys"]["sunset"]);
                         // The offset is taken for the current moment, not for the sunrise or
                         // sunset date.
                         var localOffset = TimeZoneInfo.Local.GetUtcOffset(DateTime.Now);

@@ -69,11 +69,11 @@ public partial class pH : ContentPage
         string res = Helpers.CharacteristicController.Get_PH_Off_On();
         if(res == "On")
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 0);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.OFF);
         }
         else if(res == "Off")
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 1);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.ON);
 
         }
     }
@@ -86,11 +86,11 @@ public partial class pH : ContentPage
         string res = Helpers.CharacteristicController.Check_PH_State("ph-");
         if(res == "On")
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 0);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.OFF);
         }
         else
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 2);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.pH_minus);
         }
         
     }
@@ -101,12 +101,12 @@ public partial class pH : ContentPage
         string res = Helpers.CharacteristicController.Check_PH_State("ph+");
         if(res == "On")
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 0);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.OFF);
 
         }
         else
         {
-            Helpers.CharacteristicController.fast_send("mf", 4, 3);
+            Helpers.CharacteristicController.fast_send("mf", 4, (int)Helpers.ModespH.pH_plus);
         }
     }
 
