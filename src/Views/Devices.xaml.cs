@@ -30,7 +30,6 @@ public partial class Devices : ContentPage
     // Milliseconds; every scan started through this adapter stops after two seconds.
     adapter.ScanTimeout = 2000;
 
-    var state = ble.State;
     ble.StateChanged += (s, e) =>
     {
 

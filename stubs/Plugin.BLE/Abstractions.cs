@@ -3,12 +3,6 @@ using Plugin.BLE.Abstractions.Contracts;
 
 namespace Plugin.BLE.Abstractions
 {
-    public enum BluetoothState
-    {
-        Off,
-        On
-    }
-
     public class ScanFilterOptions
     {
         /// <summary>

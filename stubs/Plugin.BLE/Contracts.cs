@@ -8,7 +8,6 @@ namespace Plugin.BLE.Abstractions.Contracts
     /// </summary>
     public interface IBluetoothLE
     {
-        BluetoothState State { get; }
         event EventHandler<BluetoothStateChangedArgs> StateChanged;
         IAdapter Adapter { get; }
     }

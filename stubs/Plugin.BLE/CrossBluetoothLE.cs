@@ -17,7 +17,6 @@ namespace Plugin.BLE
     /// </summary>
     public class BluetoothLE : IBluetoothLE
     {
-        public BluetoothState State => BluetoothState.On;
         /// <summary>
         /// Never raised: the stand-in radio does not change state.
         /// </summary>
